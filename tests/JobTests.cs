@@ -41,7 +41,7 @@ public class JobTests
 	[Fact]
 	public void StartButtonLoadsTheGame()
 	{
-		Find<StartButton>("startButton").goToMainScene();
+		Play();
 		Assert.Equal("MainScene", Application.loadedLevelName);
 		Assert.NotNull(GameObject.Find("body"));
 		Assert.Null(GameObject.Find("startButton"));
