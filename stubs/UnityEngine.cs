@@ -43,6 +43,13 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => (Object)original.MemberwiseClone();
 
+		public static void Destroy(Object target)
+		{
+			GameObject g = (GameObject)target;
+			GameObject.live.Remove(g);
+			g.components.ForEach(c => Application.Send(c, "OnDestroy"));
+		}
+
 		public static void DontDestroyOnLoad(Object target) => ((GameObject)target).kept = true;
 
 		public static T[] FindObjectsOfType<T>() => GameObject.live.Concat<object>(GameObject.live.SelectMany(g => g.components)).OfType<T>().ToArray();
@@ -176,11 +183,7 @@ namespace UnityEngine
 
 		public static void LoadLevel(string name)
 		{
-			foreach (GameObject g in GameObject.live.Where(g => !g.kept).ToList())
-			{
-				GameObject.live.Remove(g);
-				g.components.ForEach(c => Send(c, "OnDestroy"));
-			}
+			foreach (GameObject g in GameObject.live.Where(g => !g.kept).ToList()) Object.Destroy(g);
 			loadedLevelName = name;
 			scenes[name]();
 		}

@@ -68,6 +68,10 @@ public class JobTests
 		Assert.True(Find<AudioListener>("camera").enabled);
 		Application.Frame();
 		Assert.False(Find<AudioListener>("camera").enabled);
+		Find<MenuButton>("menuButton").goToMenu();
+		Application.Frame();
+		Assert.False(Find<AudioListener>("camera").enabled);
+		Assert.Single(UnityEngine.Object.FindObjectsOfType<Sound>());
 		Find<SoundButton>("soundButton").switchSound();
 		Application.Frame();
 		Assert.True(Find<AudioListener>("camera").enabled);
