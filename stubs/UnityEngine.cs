@@ -7,8 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 
-namespace UnityEngine.SocialPlatforms { }
-
 namespace UnityEngine
 {
 	public struct Vector3
