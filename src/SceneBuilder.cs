@@ -10,9 +10,8 @@ public class SceneBuilder : MonoBehaviour {
 		position.y = 0;
 		position.z = 0;
 		back.transform.position = position; 
-		position = new Vector3 ();
 		Vector3 scale = new Vector3 ();
-		Rect bounds = new Rect ();		
+		Rect bounds;		
 		
 				
 		
@@ -34,7 +33,7 @@ public class SceneBuilder : MonoBehaviour {
 		
 		//НОВОЕ ТЕЛО
 		scale = new Vector3 ();
-		height = Screen.height * 1f;
+		height = Screen.height;
 		bounds = BoundsToScreenRect (body.GetComponent<SpriteRenderer> ().bounds);
 		// Uniform scale fits the body's height to the screen without distortion.
 		scale.y= height / bounds.height;
@@ -43,12 +42,10 @@ public class SceneBuilder : MonoBehaviour {
 		body.transform.localScale = scale;
 		
 		//ПОЗИЦИЯ ТЕЛА
-		scale = new Vector3 ();		
 		position.x = 0;
 		position.y = 0;
 		position.z = 0;
 		body.transform.position = position;
-		position = new Vector3 ();
 		
 
 	}
