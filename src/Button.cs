@@ -7,7 +7,7 @@ public class Button : MonoBehaviour {
 	public int order = 1;
 	public string resourceName = "hair";
 	private int counter = 1;
-	private GameObject body, gO;
+	private GameObject body, item;
 
 	void Start () {		
 		RectTransform btn = gameObject.GetComponent<RectTransform> ();
@@ -25,13 +25,13 @@ public class Button : MonoBehaviour {
 		// null.
 		sprite = GameObject.Find(resourceName).GetComponent<SpriteRenderer>().sprite;
 		body = GameObject.Find ("body");		
-		gO = GameObject.Find (resourceName);
+		item = GameObject.Find (resourceName);
 	}
 	
 	void Update () {
 		// Copied every frame so the item stays on the body after SceneBuilder rescales it.
-		gO.transform.localScale = body.transform.localScale;
-		gO.transform.position = body.transform.position;
+		item.transform.localScale = body.transform.localScale;
+		item.transform.position = body.transform.position;
 	}
 
 	public void next() {
@@ -39,7 +39,7 @@ public class Button : MonoBehaviour {
 		string nameOfSprite = resourceName + counter.ToString();
 		Object resource = Resources.Load<Sprite> (nameOfSprite);
 
-		Sprite spName;
+		Sprite clothing;
 
 		// Past the last numbered sprite, the cycle wraps back to resourceName1.
 		if (resource == null) {
@@ -47,11 +47,11 @@ public class Button : MonoBehaviour {
 			nameOfSprite = resourceName + counter.ToString();
 			resource = Resources.Load<Sprite> (nameOfSprite);
 
-			spName = Instantiate (resource, body.transform.position, Quaternion.identity) as Sprite;
+			clothing = Instantiate (resource, body.transform.position, Quaternion.identity) as Sprite;
 		}else{			
-			spName = Instantiate(resource, body.transform.position, Quaternion.identity) as Sprite;
+			clothing = Instantiate(resource, body.transform.position, Quaternion.identity) as Sprite;
 		}
 
-		gO.GetComponent<SpriteRenderer> ().sprite = spName; //присваиваеv одежду на тело
+		item.GetComponent<SpriteRenderer> ().sprite = clothing; //присваиваеv одежду на тело
 	}
 }

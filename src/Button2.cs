@@ -7,7 +7,7 @@ public class Button2 : MonoBehaviour {
 	public int order = 1;
 	public string resourceName = "hair";
 	private int counter = 1;
-	private GameObject body, gO;
+	private GameObject body, item;
 
 	void Start () {		
 		RectTransform btn = gameObject.GetComponent<RectTransform> ();
@@ -16,13 +16,13 @@ public class Button2 : MonoBehaviour {
 		// "body" must exist.
 		sprite = GameObject.Find(resourceName).GetComponent<SpriteRenderer>().sprite;
 		body        = GameObject.Find ("body");
-		gO          = GameObject.Find (resourceName);
+		item        = GameObject.Find (resourceName);
 	}
 	
 	void Update () {
 		// Copied every frame so the item tracks the body's size and position.
-		gO.transform.localScale = body.transform.localScale;
-		gO.transform.position = body.transform.position;
+		item.transform.localScale = body.transform.localScale;
+		item.transform.position = body.transform.position;
 	}
 
 	public void next() {
@@ -30,7 +30,7 @@ public class Button2 : MonoBehaviour {
 		string nameOfSprite = resourceName + counter.ToString();
 		Object resource = Resources.Load<Sprite> (nameOfSprite);
 
-		Sprite spName;
+		Sprite clothing;
 
 		// Sprites load by name, such as "hair2" and "hair3". A missing number restarts the cycle
 		// at 1.
@@ -39,11 +39,11 @@ public class Button2 : MonoBehaviour {
 			nameOfSprite = resourceName + counter.ToString();
 			resource = Resources.Load<Sprite> (nameOfSprite);
 
-			spName = Instantiate (resource, body.transform.position, Quaternion.identity) as Sprite;
+			clothing = Instantiate (resource, body.transform.position, Quaternion.identity) as Sprite;
 		}else{			
-			spName = Instantiate(resource, body.transform.position, Quaternion.identity) as Sprite;
+			clothing = Instantiate(resource, body.transform.position, Quaternion.identity) as Sprite;
 		}
 
-		gO.GetComponent<SpriteRenderer> ().sprite = spName; //присваиваеv одежду на тело
+		item.GetComponent<SpriteRenderer> ().sprite = clothing; //присваиваеv одежду на тело
 	}
 }

@@ -1,23 +1,23 @@
 using UnityEngine;
 
 public class SoundEnabler : MonoBehaviour {
-	AudioListener aL;
+	AudioListener listener;
 
 	void Start () {		
-		aL = gameObject.GetComponent<AudioListener> ();
+		listener = gameObject.GetComponent<AudioListener> ();
 		if (Sound.Instance.sound) {
-			aL.enabled = true;
+			listener.enabled = true;
 		} else {
-			aL.enabled = false;
+			listener.enabled = false;
 		}
 	}	
 
 	void Update () {
 		// Read every frame so a toggle takes effect without reloading the scene.
 		if (Sound.Instance.sound) {
-			aL.enabled = true;
+			listener.enabled = true;
 		} else {
-			aL.enabled = false;
+			listener.enabled = false;
 		}
 	}
 }
