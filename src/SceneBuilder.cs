@@ -10,8 +10,9 @@ public class SceneBuilder : MonoBehaviour {
 		position.y = 0;
 		position.z = 0;
 		back.transform.position = position; 
+		position = new Vector3 ();
 		Vector3 scale = new Vector3 ();
-		Rect bounds;		
+		Rect bounds = new Rect ();		
 		
 				
 		
@@ -33,7 +34,7 @@ public class SceneBuilder : MonoBehaviour {
 		
 		//НОВОЕ ТЕЛО
 		scale = new Vector3 ();
-		height = Screen.height;
+		height = Screen.height * 1f;
 		bounds = BoundsToScreenRect (body.GetComponent<SpriteRenderer> ().bounds);
 		// Uniform scale fits the body's height to the screen without distortion.
 		scale.y= height / bounds.height;
